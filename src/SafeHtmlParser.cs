@@ -26,8 +26,8 @@ namespace GALVEBEX.Component.FormatData
             while (pos < html.Length)
             {
                 XmlElement current = openElements[openElements.Count - 1];
-                int next = pos + 1 < html.Length ? html[pos + 1] : '\0';
-                if (html[pos] != '<' || !(char.IsLetter((char)next) || next == '/' || next == '!' || next == '?'))
+                char next = pos + 1 < html.Length ? html[pos + 1] : '\0';
+                if (html[pos] != '<' || !(char.IsLetter(next) || next == '/' || next == '!' || next == '?'))
                 {
                     int end = html.IndexOf('<', pos + 1);
                     if (end < 0) end = html.Length;
@@ -59,10 +59,9 @@ namespace GALVEBEX.Component.FormatData
                     XmlElement element = doc.CreateElement(ReadName(html, ref pos));
                     current.AppendChild(element);
                     bool selfClosed = ReadAttributes(html, ref pos, element);
-                    string rawEnd = "</" + element.Name;
                     if (element.Name == "script" || element.Name == "style")
                     {
-                        int end = html.IndexOf(rawEnd, pos, StringComparison.OrdinalIgnoreCase);
+                        int end = html.IndexOf("</" + element.Name, pos, StringComparison.OrdinalIgnoreCase);
                         if (end < 0) end = html.Length;
                         if (end > pos) element.AppendChild(doc.CreateTextNode(html.Substring(pos, end - pos)));
                         pos = end < html.Length ? IndexOfOrEnd(html, ">", end) + 1 : end;
