@@ -111,11 +111,11 @@ namespace GALVEBEX.Component.FormatData
         /// <returns></returns>
         private int WriteFileToTxt(string fileName, string content)
         {
-            // An existing file is appended to, not replaced, and the new text follows the old with
-            // no separator. Only a new file gets a plain write.
+            // An existing file is replaced, as the save dialog's overwrite prompt has confirmed;
+            // a new file is created.
             if (File.Exists(fileName))
             {
-                File.AppendAllText(fileName, content);
+                File.WriteAllText(fileName, content);
             }
             else
             {
@@ -144,6 +144,7 @@ namespace GALVEBEX.Component.FormatData
             {
                 filePath = saveFileDialog.FileName;
             }
+            saveFileDialog.Dispose();
             return filePath;
         }
 
@@ -319,9 +320,10 @@ namespace GALVEBEX.Component.FormatData
             string[] sqlStrItems = sqlStr.Split(new string[] { Environment.NewLine }, StringSplitOptions.None);
             foreach (var item in sqlStrItems)
             {
-                // Each source line goes between the quotes exactly as typed. The generated code is
+                // Each source line goes between the quotes with its backslashes and quotes escaped,
+                // and a trailing space keeps it apart from the next line's SQL. The generated code is
                 // one declaration line plus one Append line per item.
-                stringBuilder.Append("sb.Append(\"" + item + "\");" + Environment.NewLine);
+                stringBuilder.Append("sb.Append(\"" + item.Replace("\\", "\\\\").Replace("\"", "\\\"") + " \");" + Environment.NewLine);
             }
             sqlStr = stringBuilder.ToString();
             fmCSharpCode.Text = sqlStr;

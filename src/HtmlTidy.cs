@@ -20,11 +20,13 @@ namespace GALVEBEX.Component.FormatData
             List<char> chineseChars = ChineseHelper.GetChineseChar(htmlOrgStr);
             int index = 0;
             Dictionary<string, string> dicCode2Chinese = new Dictionary<string, string>();
+            // A "$" already in the text becomes "$_", so only a key has "$" before a digit.
+            htmlOrgStr = htmlOrgStr.Replace("$", "$_");
             foreach (var c in chineseChars)
             {
                 // Every occurrence gets its own key, so a character repeated in the text receives
-                // several keys. Keys look like "$0$", "$1$".
-                dicCode2Chinese.Add("$" + index + "$", c.ToString());
+                // several keys. Keys look like "$0#", "$1#".
+                dicCode2Chinese.Add("$" + index + "#", c.ToString());
                 index++;
             }
             foreach (var item in dicCode2Chinese)
@@ -42,11 +44,11 @@ namespace GALVEBEX.Component.FormatData
                 string afterTidyStr = doc.Save();
                 foreach (var item in dicCode2Chinese)
                 {
-                    // Keys are restored in insertion order; "$1$" is replaced before "$10$" could
-                    // be affected only because both are fully delimited by dollar signs.
+                    // A key only matches from its own "$" to its own "#", so "$1#" leaves "$10#"
+                    // and the digits between two keys alone.
                     afterTidyStr = afterTidyStr.Replace(item.Key, item.Value);
                 }
-                htmlOrgStr = afterTidyStr;
+                htmlOrgStr = afterTidyStr.Replace("$_", "$");
             }
             return htmlOrgStr;
         }

@@ -56,11 +56,51 @@ namespace Tests
         [Fact]
         public void SqlFormatTurnsEachLineIntoAnAppend()
         {
-            Field<Control>("fmSQL").Text = "select *" + Environment.NewLine + "from t where a = 1" + Environment.NewLine;
+            Field<Control>("fmSQL").Text = "select \"a\"" + Environment.NewLine + "from t where b like 'x\\_%'" + Environment.NewLine;
             Field<ToolStripButton>("tsmiFormatSQL").PerformClick();
             string nl = Environment.NewLine;
-            Assert.Equal("StringBuilder sb = new StringBuilder();" + nl + "sb.Append(\"select *\");" + nl + "sb.Append(\"from t where a = 1\");" + nl,
+            Assert.Equal("StringBuilder sb = new StringBuilder();" + nl + "sb.Append(\"select \\\"a\\\" \");" + nl + "sb.Append(\"from t where b like 'x\\\\_%' \");" + nl,
                 Field<Control>("fmCSharpCode").Text);
+        }
+
+        [Fact]
+        public void SqlSaveToFileReplacesAnExistingFile()
+        {
+            string path = System.IO.Path.GetTempFileName();
+            System.IO.File.WriteAllText(path, "old code");
+            Field<Control>("fmCSharpCode").Text = "new code" + Environment.NewLine;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                // Answers the file dialog with the path, then OK to its overwrite prompt and to the message.
+                timer.Tick += (sender, e) =>
+                {
+                    Form top = Application.OpenForms[Application.OpenForms.Count - 1];
+                    if (top == form) return;
+                    ComboBox fileName = FindFileNameBox(top);
+                    if (fileName == null)
+                    {
+                        top.DialogResult = DialogResult.OK;
+                        return;
+                    }
+                    fileName.Text = path;
+                    // Clicks outside this tick, so the timer goes on ticking for the prompts the click opens.
+                    top.BeginInvoke((Action)((Button)top.AcceptButton).PerformClick);
+                };
+                timer.Start();
+                Field<ToolStripMenuItem>("tsmiSQLSaveAsFile").PerformClick();
+            }
+            Assert.Equal("new code", System.IO.File.ReadAllText(path));
+            System.IO.File.Delete(path);
+        }
+
+        private static ComboBox FindFileNameBox(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                ComboBox box = child as ComboBox ?? FindFileNameBox(child);
+                if (box != null && box.DropDownStyle == ComboBoxStyle.DropDown) return box;
+            }
+            return null;
         }
 
         [Fact]

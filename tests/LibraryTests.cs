@@ -23,6 +23,7 @@ namespace Tests
             Assert.Contains("<p>你好 <b>世界</b></p>", tidy);
             Assert.Contains("<p><b>中中文</b></p>", tidy);
             Assert.DoesNotContain("$", tidy);
+            Assert.Contains("<p>共10页第1页</p>", HtmlTidy.TidyHTML("<p>共10页第1页"));
         }
 
         [Fact]
