@@ -325,8 +325,7 @@ namespace GALVEBEX.Component.FormatData
                 // one declaration line plus one Append line per item.
                 stringBuilder.Append("sb.Append(\"" + item.Replace("\\", "\\\\").Replace("\"", "\\\"") + " \");" + Environment.NewLine);
             }
-            sqlStr = stringBuilder.ToString();
-            fmCSharpCode.Text = sqlStr;
+            fmCSharpCode.Text = stringBuilder.ToString();
         }
 
         /// <summary>
